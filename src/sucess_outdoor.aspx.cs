@@ -151,7 +151,7 @@ public class sucess_outdoor : System.Web.UI.Page, System.Web.SessionState.IRequi
         {
             string sc = "A hospital bed is booked through net but it has not entered in the account table. Hospital ID:'" + Session["hid"].ToString() + "'    bill amount: '" + brate + "'      Currency:'" + currency + "'";
             System.Net.Mail.MailMessage mail1 = new System.Net.Mail.MailMessage("info@clinicportal.example", "hospitaladmin@clinicportal.example", "bill account problem", sc);
-            System.Net.Mail.SmtpClient client = new System.Net.Mail.SmtpClient("relay-hosting.secureserver.net", 25);
+            System.Net.Mail.SmtpClient client = new System.Net.Mail.SmtpClient();
             client.Send(mail1);
         }
         catch (Exception)
