@@ -49,8 +49,8 @@ def test_payment_is_credited_to_its_account(site, status, account, credited):
 
 
 def test_refused_account_entry_rolls_back_and_mails_the_admin(site):
-    booking(site, 20, 20, 'EUR', 250.5, 'DIRECT_account')
-    site.db("update DIRECT_account set currency = 'USD' where hid = 20")
+    booking(site, 20, 20, 'EUR', 250.5)
+    site.db("insert into DIRECT_account values (20, 'USD', 0)")
     assert site.request('GET', '/sucess_outdoor.aspx?a=20&status=1')[0] == 200
     assert site.db('select status from patientoutd where pid = 20') == [(1,)]
     assert balances(site, 20) == [[(0.0,)], []]
