@@ -24,7 +24,7 @@ public class sucess_outdoor : System.Web.UI.Page, System.Web.SessionState.IRequi
     {
         if (Page.IsPostBack == false  && i_error == 0)
         {
-            Session["pid"] = Request.QueryString["a"].ToString();
+            Session["pid"] = Request.QueryString["a"];
             string sConstr = common.connect();
             SqlConnection objConnection =new SqlConnection(sConstr);
             SqlDataAdapter ObjAdapter = new SqlDataAdapter();
@@ -92,7 +92,7 @@ public class sucess_outdoor : System.Web.UI.Page, System.Web.SessionState.IRequi
                         SqlParameter param = new SqlParameter();
                         param = myCommand.Parameters.Add("@brate", SqlDbType.Float, 8);
                         param.Direction = ParameterDirection.Input;
-                        param.Value = Convert.ToSingle(brate);
+                        param.Value = Convert.ToDouble(brate);
 
                         //add single parameter
                         param = myCommand.Parameters.Add("@hid", SqlDbType.Int, 4);
