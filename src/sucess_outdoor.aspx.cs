@@ -27,7 +27,6 @@ public class sucess_outdoor : System.Web.UI.Page, System.Web.SessionState.IRequi
             Session["pid"] = Request.QueryString["a"];
             string sConstr = common.connect();
             SqlConnection objConnection =new SqlConnection(sConstr);
-            SqlDataAdapter ObjAdapter = new SqlDataAdapter();
             SqlCommand myCommand =null;
             SqlTransaction myTrans = null;
             try
@@ -58,7 +57,6 @@ public class sucess_outdoor : System.Web.UI.Page, System.Web.SessionState.IRequi
                     myCommand.Transaction = myTrans;
                     myCommand.Parameters.AddWithValue("@pid", Session["pid"].ToString());
                     myCommand.Parameters.AddWithValue("@hid", hid);
-                    ObjAdapter.SelectCommand = myCommand;
                     if (myCommand.ExecuteNonQuery() == 0)
                     {
                         myTrans.Rollback();
@@ -89,8 +87,7 @@ public class sucess_outdoor : System.Web.UI.Page, System.Web.SessionState.IRequi
                         myCommand.CommandType = CommandType.StoredProcedure;
 
                         //add single parameter
-                        SqlParameter param = new SqlParameter();
-                        param = myCommand.Parameters.Add("@brate", SqlDbType.Float, 8);
+                        SqlParameter param = myCommand.Parameters.Add("@brate", SqlDbType.Float, 8);
                         param.Direction = ParameterDirection.Input;
                         param.Value = Convert.ToDouble(brate);
 
