@@ -67,7 +67,7 @@ public class sucess_outdoor : System.Web.UI.Page, System.Web.SessionState.IRequi
                         myCommand = new SqlCommand(fetch, objConnection);
                         myCommand.Transaction = myTrans;
                         myCommand.Parameters.AddWithValue("@odid", odid);
-                        myCommand.Parameters.AddWithValue("@hid", Convert.ToInt32(Session["hid"].ToString()));
+                        myCommand.Parameters.AddWithValue("@hid", hid);
                         SqlDataAdapter adt = new SqlDataAdapter();
                         DataSet dst = new DataSet();
                         adt.SelectCommand =myCommand;
@@ -94,7 +94,7 @@ public class sucess_outdoor : System.Web.UI.Page, System.Web.SessionState.IRequi
                         //add single parameter
                         param = myCommand.Parameters.Add("@hid", SqlDbType.Int, 4);
                         param.Direction = ParameterDirection.Input;
-                        param.Value = Convert.ToInt32(Session["hid"].ToString());
+                        param.Value = hid;
 
                         //add single parameter
                         param = myCommand.Parameters.Add("@currency", SqlDbType.VarChar, 50);
